@@ -39,7 +39,8 @@ public class Play
         else
             gas.OnPointerUp(new PointerEventData());
         drift.driftFailed = f[5] == "1";
-        for (int i = 0; i < int.Parse(f[0]); i++)
+        int frames = int.Parse(f[0]);
+        for (int i = 0; i < frames; i++)
         {
             label.SendMessage("Update");
             button.SendMessage("Update");
