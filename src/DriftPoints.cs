@@ -41,6 +41,7 @@
             if (isDrifting)
             {
                 text.color = new Color(text.color.r, text.color.g, text.color.b, 1);
+                timer = 0;
                 // Each frame adds a truncated amount, e.g. at 60 fps 0.0167 * 500 = 8.3 becomes 8.
                 time += (int)(Time.deltaTime * 500);
                 text.text = driftString + " $" + time.ToString();

@@ -17,6 +17,7 @@ public class JobTests
     public void DriftMoneyIsBankedTwoSecondsAfterUnlessFailed()
     {
         Play play = new Play();
+        play.Step("100 0 0 10 0 0");
         play.Step("30 0 5 10 0 0");
         Assert.Contains("(shown)  totals: $0 $0", play.Step("120 0 0 10 0 0"));
         Assert.Contains("(hidden)  totals: $240 $240", play.Step("2 0 0 10 0 0"));
