@@ -1,7 +1,7 @@
     using UnityEngine;
     using UnityEngine.EventSystems;
 
-    public class GasScript : MonoBehaviour, IPointerDownHandler, IEventSystemHandler, IPointerUpHandler  {
+    public class GasScript : MonoBehaviour, IPointerDownHandler, IPointerUpHandler  {
 
     	public bool touched;
     	public float mobile_motorTorque = 0;
