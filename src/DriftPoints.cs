@@ -6,7 +6,7 @@
         public float sidewaysVelocity;
         public GameObject vehicle;
         public bool isDrifting;
-        int time = 0;
+        int driftMoney = 0;
         float timer = 0f;
         Text text;
     	public Text totalText1;
@@ -43,8 +43,8 @@
                 text.color = new Color(text.color.r, text.color.g, text.color.b, 1);
                 timer = 0;
                 // Each frame adds a truncated amount, e.g. at 60 fps 0.0167 * 500 = 8.3 becomes 8.
-                time += (int)(Time.deltaTime * 500);
-                text.text = driftString + " $" + time.ToString();
+                driftMoney += (int)(Time.deltaTime * 500);
+                text.text = driftString + " $" + driftMoney.ToString();
             }
             else 
             {
@@ -59,12 +59,12 @@
                 	// The pending amount is cleared below whether or not it was banked.
                 	if (driftFailed != true)
                 	{
-                    	currentMoney += time;
+                    	currentMoney += driftMoney;
                     }
 				    totalText1.text = "$" + currentMoney.ToString();
 				    totalText2.text = "$" + currentMoney.ToString();
                     timer = 0;
-                    time = 0;
+                    driftMoney = 0;
                 }
             }
         }
